@@ -12,6 +12,15 @@ namespace ConceptComTimeSurvey
 	[ComVisible(false)]
 	public delegate void __cptTimeSurveyQty_ChangeRilRightEventHandler();
 
+	[ComEventInterface(typeof(__cptTimeSurveyQty), typeof(__cptTimeSurveyQty_EventProvider))]
+	[ComVisible(false)]
+	public interface __cptTimeSurveyQty_Event
+	{
+		void add_ChangeRilRight(__cptTimeSurveyQty_ChangeRilRightEventHandler handler);
+
+		void remove_ChangeRilRight(__cptTimeSurveyQty_ChangeRilRightEventHandler handler);
+	}
+
 	internal sealed partial class __cptTimeSurveyQty_EventProvider : __cptTimeSurveyQty_Event, IDisposable
 	{
 		private IConnectionPointContainer m_ConnectionPointContainer;
@@ -123,6 +132,32 @@ namespace ConceptComTimeSurvey
 			// second time when the object is collected.
 			Finalize();
 			GC.SuppressFinalize(this);
+		}
+	}
+	internal sealed partial class __cptTimeSurveyQty_EventProvider
+	{
+		private void Finalize()
+		{
+			Monitor.Enter(this);
+			try
+			{
+				// With no connection point there is nothing advised and nothing to release.
+				if (m_ConnectionPoint == null)
+				{
+					return;
+				}
+				for (int i = 0; i < m_aEventSinkHelpers.Count; i++)
+				{
+					m_ConnectionPoint.Unadvise(((__cptTimeSurveyQty_SinkHelper)m_aEventSinkHelpers[i]).m_dwCookie);
+				}
+				Marshal.ReleaseComObject(m_ConnectionPoint);
+				m_ConnectionPoint = null;
+				m_aEventSinkHelpers = null;
+			}
+			finally
+			{
+				Monitor.Exit(this);
+			}
 		}
 	}
 	/// <summary>
@@ -348,5 +383,31 @@ namespace ConceptComTimeSurvey
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(1610809359)]
 		void ResetSurveyID();
+	}
+	[ComImport]
+	[Guid("C523E8D8-7FF9-490E-B011-64182920C13E")]
+	public interface cptTimeSurveyErrs : _cptTimeSurveyErrs
+	{
+	}
+	[ComImport]
+	[Guid("1761726B-349D-439C-B612-0F73C5597370")]
+	public interface cptTimeSurveyObj : _cptTimeSurveyObj
+	{
+	}
+	[ComImport]
+	[Guid("51498B51-75A2-49D0-B4C4-C01AA30B93C2")]
+	public interface cptTimeSurveyDets : _cptTimeSurveyDets
+	{
+	}
+	public enum xn_eTimeSurveyProductionSheets
+	{
+	}
+	public enum xn_eWriteAndCheckRollBacks
+	{
+		eRollBackOnError
+	}
+	public enum xn_eTimeSurveyModes
+	{
+		eSurveyModeProduction
 	}
 }

@@ -26,6 +26,16 @@ namespace WelraVan
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
     public delegate void __xnTimer_OnTimerEventHandler();
     
+    [global::System.Runtime.InteropServices.ComEventInterfaceAttribute(typeof(__xnTimer), typeof(__xnTimer_EventProvider))]
+    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public interface __xnTimer_Event
+    {
+        
+        void add_OnTimer(__xnTimer_OnTimerEventHandler eh);
+        
+        void remove_OnTimer(__xnTimer_OnTimerEventHandler eh);
+    }
+    
     [global::System.Runtime.InteropServices.GuidAttribute("F7536927-0146-4B08-827E-F9858C86942D")]
     public enum EShowHelpCommands
     {
@@ -162,6 +172,40 @@ namespace WelraVan
     
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
     public delegate void __xnDialogs_DialogCloseEventHandler();
+    
+    [global::System.Runtime.InteropServices.ComEventInterfaceAttribute(typeof(__xnDialogs), typeof(__xnDialogs_EventProvider))]
+    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public interface __xnDialogs_Event
+    {
+        
+        void add_WMCommand(__xnDialogs_WMCommandEventHandler eh);
+        
+        void remove_WMCommand(__xnDialogs_WMCommandEventHandler eh);
+        
+        void add_InitDialog(__xnDialogs_InitDialogEventHandler eh);
+        
+        void remove_InitDialog(__xnDialogs_InitDialogEventHandler eh);
+        
+        void add_FileChange(__xnDialogs_FileChangeEventHandler eh);
+        
+        void remove_FileChange(__xnDialogs_FileChangeEventHandler eh);
+        
+        void add_FolderChange(__xnDialogs_FolderChangeEventHandler eh);
+        
+        void remove_FolderChange(__xnDialogs_FolderChangeEventHandler eh);
+        
+        void add_DialogOK(__xnDialogs_DialogOKEventHandler eh);
+        
+        void remove_DialogOK(__xnDialogs_DialogOKEventHandler eh);
+        
+        void add_TypeChange(__xnDialogs_TypeChangeEventHandler eh);
+        
+        void remove_TypeChange(__xnDialogs_TypeChangeEventHandler eh);
+        
+        void add_DialogClose(__xnDialogs_DialogCloseEventHandler eh);
+        
+        void remove_DialogClose(__xnDialogs_DialogCloseEventHandler eh);
+    }
     
     [global::System.Runtime.InteropServices.GuidAttribute("E4D8F9E2-FC40-43F1-AC28-C4F389AF8D9D")]
     public enum EncDecFormat

@@ -50,4 +50,8 @@ namespace WelraVan
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x6003000d)]
         void xnUnlockWindow();
     }
+
+    public enum xn_eSystemMetrics
+    {
+    }
 }

@@ -68,6 +68,10 @@ namespace NorvoRa
         public virtual extern void ClearError();
         [DispId(0x6003001c), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void Finalize();
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern void add_OnError(__xnErrors_OnErrorEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern void remove_OnError(__xnErrors_OnErrorEventHandler handler);
     }
 
     [ComImport, Guid("BC623D0E-C08D-41B2-9067-8463919AA62B"), TypeLibType(TypeLibTypeFlags.FHidden)]
@@ -153,6 +157,13 @@ namespace NorvoRa
     /// </summary>
     [ComVisible(false)]
     public delegate void __xnErrors_OnErrorEventHandler([In] int ErrNumber, [In, MarshalAs(UnmanagedType.BStr)] string ErrDescription, [In, MarshalAs(UnmanagedType.BStr)] string ErrSource, [In, MarshalAs(UnmanagedType.BStr)] string ErrHelpFile, [In] int ErrHelpContext, [In] int LastDllError);
+
+    [ComEventInterface(typeof(__xnErrors), typeof(__xnErrors_EventProvider)), ComVisible(false)]
+    public interface __xnErrors_Event
+    {
+        void add_OnError(__xnErrors_OnErrorEventHandler handler);
+        void remove_OnError(__xnErrors_OnErrorEventHandler handler);
+    }
 
 
     /// <summary>
@@ -275,6 +286,27 @@ namespace NorvoRa
         {
             this.Finalize();
             GC.SuppressFinalize(this);
+        }
+    }
+
+    internal sealed partial class __xnErrors_EventProvider
+    {
+        private void Finalize()
+        {
+            lock (this)
+            {
+                // With no connection point there is nothing advised and nothing to release.
+                if (this.m_ConnectionPoint != null)
+                {
+                    foreach (__xnErrors_SinkHelper sink in this.m_aEventSinkHelpers)
+                    {
+                        this.m_ConnectionPoint.Unadvise(sink.m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
         }
     }
 }
