@@ -1,7 +1,9 @@
 // Stand-in: a COM event source (IConnectionPointContainer with one connection point) built in
 // unmanaged memory, and the runtime's event binding that .NET Framework on Windows does for a COM
 // object's event interface. No COM server of the three type libraries exists here, and Mono lacks
-// that binding; this plays both so that the event providers run for real.
+// that binding; this plays both so that the event providers run for real. The source also answers
+// QueryInterface for the host object's own interfaces given to it, so a cast to them holds; their
+// methods are not served.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -37,15 +39,17 @@ public sealed class ComEventSource
         new AdviseFn(Advise), new UnadviseFn(Unadvise), new NotImplFn(NotImplemented));
 
     private readonly Type source;
+    private readonly Type[] hostInterfaces;
     private readonly IntPtr container;
     private readonly IntPtr point;
     private readonly Dictionary<int, object> sinks = new Dictionary<int, object>();
     private int nextCookie;
     private int pointReferences;
 
-    public ComEventSource(Type sourceInterface)
+    public ComEventSource(Type sourceInterface, params Type[] hostInterfaces)
     {
         source = sourceInterface;
+        this.hostInterfaces = hostInterfaces;
         IntPtr handle = GCHandle.ToIntPtr(GCHandle.Alloc(this));
         container = Block(ContainerVtbl, handle);
         point = Block(PointVtbl, handle);
@@ -118,8 +122,11 @@ public sealed class ComEventSource
 
     private static int QueryInterface(IntPtr self, ref Guid iid, out IntPtr ppv)
     {
-        Guid own = self == Of(self).point ? IID_IConnectionPoint : IID_IConnectionPointContainer;
-        if (iid != IID_IUnknown && iid != own)
+        ComEventSource source = Of(self);
+        Guid id = iid;
+        bool own = self == source.point ? iid == IID_IConnectionPoint
+            : iid == IID_IConnectionPointContainer || source.hostInterfaces.Any(t => t.GUID == id);
+        if (iid != IID_IUnknown && !own)
         {
             ppv = IntPtr.Zero;
             return E_NOINTERFACE;

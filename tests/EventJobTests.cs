@@ -73,8 +73,9 @@ public class EventJobTests
     [Fact]
     public void OnErrorReachesItsHandlerWithItsArgumentsInOrder()
     {
-        ComEventSource source = new ComEventSource(typeof(__xnErrors));
-        __xnErrors_Event events = ComEventSource.Bind<__xnErrors_Event>(source.Object);
+        ComEventSource source = new ComEventSource(typeof(__xnErrors), typeof(_xnErrors));
+        xnErrors errors = (xnErrors)source.Object;
+        __xnErrors_Event events = ComEventSource.Bind<__xnErrors_Event>(errors);
         object[] arrived = null;
         events.add_OnError((number, description, errSource, helpFile, helpContext, lastDllError) =>
             arrived = new object[] { number, description, errSource, helpFile, helpContext, lastDllError });

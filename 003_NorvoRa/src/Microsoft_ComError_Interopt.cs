@@ -146,7 +146,7 @@ namespace NorvoRa
     /// The CoClass attribute lets "new xnErrors()" create an xnErrorsClass instance, and this
     /// interface exposes both the methods and the OnError event.
     /// </summary>
-    [CoClass(typeof(xnErrorsClass)), Guid("06ACCCCF-FDD2-44D8-B9D1-CB31C146A586")]
+    [ComImport, CoClass(typeof(xnErrorsClass)), Guid("E9195A87-ADF1-43B4-A371-4A9E679F2D1A")]
     public interface xnErrors : _xnErrors, __xnErrors_Event
     {
     }
