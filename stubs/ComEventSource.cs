@@ -123,9 +123,8 @@ public sealed class ComEventSource
     private static int QueryInterface(IntPtr self, ref Guid iid, out IntPtr ppv)
     {
         ComEventSource source = Of(self);
-        Guid id = iid;
         bool own = self == source.point ? iid == IID_IConnectionPoint
-            : iid == IID_IConnectionPointContainer || source.hostInterfaces.Any(t => t.GUID == id);
+            : iid == IID_IConnectionPointContainer || source.hostInterfaces.Select(t => t.GUID).Contains(iid);
         if (iid != IID_IUnknown && !own)
         {
             ppv = IntPtr.Zero;
