@@ -58,17 +58,17 @@ namespace ConceptComTimeSurvey
 				{
 					Init();
 				}
-				__cptTimeSurveyQty_SinkHelper _cptTimeSurveyQty_SinkHelper = new __cptTimeSurveyQty_SinkHelper();
+				__cptTimeSurveyQty_SinkHelper helper = new __cptTimeSurveyQty_SinkHelper();
 				int cookie;
 				// Advise hands the helper to the COM source as its sink. From then on the source
 				// calls ChangeRilRight on the helper, which forwards the call to the stored
 				// delegate.
-				m_ConnectionPoint.Advise(_cptTimeSurveyQty_SinkHelper, out cookie);
+				m_ConnectionPoint.Advise(helper, out cookie);
 				// The cookie and delegate are set after Advise returns. An event raised in between
 				// finds a null delegate, and the helper's null check ignores it.
-				_cptTimeSurveyQty_SinkHelper.m_dwCookie = cookie;
-				_cptTimeSurveyQty_SinkHelper.m_ChangeRilRightDelegate = handler;
-				m_aEventSinkHelpers.Add(_cptTimeSurveyQty_SinkHelper);
+				helper.m_dwCookie = cookie;
+				helper.m_ChangeRilRightDelegate = handler;
+				m_aEventSinkHelpers.Add(helper);
 			}
 			finally
 			{
@@ -90,8 +90,8 @@ namespace ConceptComTimeSurvey
 				int count = m_aEventSinkHelpers.Count;
 				for (int i = 0; i < count; i++)
 				{
-					__cptTimeSurveyQty_SinkHelper _cptTimeSurveyQty_SinkHelper = (__cptTimeSurveyQty_SinkHelper)m_aEventSinkHelpers[i];
-					if (_cptTimeSurveyQty_SinkHelper.m_ChangeRilRightDelegate != null && _cptTimeSurveyQty_SinkHelper.m_ChangeRilRightDelegate.Equals(handler))
+					__cptTimeSurveyQty_SinkHelper helper = (__cptTimeSurveyQty_SinkHelper)m_aEventSinkHelpers[i];
+					if (helper.m_ChangeRilRightDelegate != null && helper.m_ChangeRilRightDelegate.Equals(handler))
 					{
 						// The helper is removed from the list before Unadvise is called. Only the
 						// first helper whose delegate equals the handler is removed, so a handler
@@ -99,7 +99,7 @@ namespace ConceptComTimeSurvey
 						m_aEventSinkHelpers.RemoveAt(i);
 						// The cookie stored at Advise time is the only key the connection point
 						// accepts for detaching this sink.
-						m_ConnectionPoint.Unadvise(_cptTimeSurveyQty_SinkHelper.m_dwCookie);
+						m_ConnectionPoint.Unadvise(helper.m_dwCookie);
 						// count was read before RemoveAt, so a value of 1 or less means the last
 						// sink has just been removed. The connection point is then released and
 						// both fields are set to null, so the next add_ChangeRilRight calls Init

@@ -175,13 +175,13 @@ namespace NorvoRa
     {
         public int m_dwCookie;
         public __xnErrors_OnErrorEventHandler m_OnErrorDelegate;
-        public void OnError(int a, string b, string c, string d, int e, int f)
+        public void OnError(int ErrNumber, string ErrDescription, string ErrSource, string ErrHelpFile, int ErrHelpContext, int LastDllError)
         {
             // A callback that arrives while no delegate is set is dropped silently instead of
             // throwing back into the COM source.
             if (this.m_OnErrorDelegate != null)
             {
-                this.m_OnErrorDelegate(a, b, c, d, e, f);
+                this.m_OnErrorDelegate(ErrNumber, ErrDescription, ErrSource, ErrHelpFile, ErrHelpContext, LastDllError);
             }
         }
 
@@ -223,12 +223,12 @@ namespace NorvoRa
                     this.Init();
                 }
                 __xnErrors_SinkHelper sink = new __xnErrors_SinkHelper();
-                int num = 0;
+                int cookie = 0;
                 // Advise runs before the sink is stored, so if it throws, nothing is added to the
                 // list and no cookie is left to unadvise. The delegate is set after Advise, and
                 // the null check in OnError covers a callback that arrives in between.
-                this.m_ConnectionPoint.Advise(sink, out num);
-                sink.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(sink, out cookie);
+                sink.m_dwCookie = cookie;
                 sink.m_OnErrorDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sink);
             }
@@ -250,11 +250,11 @@ namespace NorvoRa
                 // removing with no subscribers does nothing.
                 if (this.m_aEventSinkHelpers != null)
                 {
-                    int sCount = this.m_aEventSinkHelpers.Count;
+                    int count = this.m_aEventSinkHelpers.Count;
                     // Only the first sink whose delegate equals the handler is removed, so a
                     // handler added twice needs two removals. Delegate equality compares target
                     // and method, so a new delegate wrapping the same method still matches.
-                    for (int index = 0; index < sCount; index++)
+                    for (int index = 0; index < count; index++)
                     {
                         __xnErrors_SinkHelper sink = (__xnErrors_SinkHelper) this.m_aEventSinkHelpers[index];
                         if ((sink.m_OnErrorDelegate != null) && sink.m_OnErrorDelegate.Equals(handler))
@@ -263,16 +263,16 @@ namespace NorvoRa
                             // Unadvise must receive the cookie that Advise returned for this same
                             // sink, or the source keeps calling a sink that is no longer tracked.
                             this.m_ConnectionPoint.Unadvise(sink.m_dwCookie);
-                            // sCount was taken before the removal, so a value of 1 means the list
+                            // count was taken before the removal, so a value of 1 means the list
                             // is now empty. The connection point is then released and both fields
                             // are nulled, which makes the next add_OnError run Init again.
-                            if (sCount <= 1)
+                            if (count <= 1)
                             {
                                 Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                 this.m_ConnectionPoint = null;
                                 this.m_aEventSinkHelpers = null;
                             }
-                            // The break is required: RemoveAt has shifted the list and sCount is
+                            // The break is required: RemoveAt has shifted the list and count is
                             // now stale, so continuing the loop could skip an entry or index past
                             // the end.
                             break;

@@ -273,38 +273,38 @@ namespace WelraVan
         /// wParam and lParam are passed by reference, so values a handler writes are returned to
         /// the calling component.
         /// </summary>
-        public void WMCommand(int a, ref int b, ref int c)
+        public void WMCommand(int hDlg, ref int wParam, ref int lParam)
         {
             if ((this.m_WMCommandDelegate != null))
             {
-                this.m_WMCommandDelegate(a, ref b, ref c);
+                this.m_WMCommandDelegate(hDlg, ref wParam, ref lParam);
             }
             return;
         }
         
-        public void InitDialog(int a)
+        public void InitDialog(int hDlg)
         {
             if ((this.m_InitDialogDelegate != null))
             {
-                this.m_InitDialogDelegate(a);
+                this.m_InitDialogDelegate(hDlg);
             }
             return;
         }
         
-        public void FileChange(int a)
+        public void FileChange(int hDlg)
         {
             if ((this.m_FileChangeDelegate != null))
             {
-                this.m_FileChangeDelegate(a);
+                this.m_FileChangeDelegate(hDlg);
             }
             return;
         }
         
-        public void FolderChange(int a)
+        public void FolderChange(int hDlg)
         {
             if ((this.m_FolderChangeDelegate != null))
             {
-                this.m_FolderChangeDelegate(a);
+                this.m_FolderChangeDelegate(hDlg);
             }
             return;
         }
@@ -313,20 +313,20 @@ namespace WelraVan
         /// Whatever the handler leaves in the flag is returned to the caller. With no handler, the
         /// flag is returned unchanged.
         /// </summary>
-        public void DialogOK(ref bool a)
+        public void DialogOK(ref bool bCancel)
         {
             if ((this.m_DialogOKDelegate != null))
             {
-                this.m_DialogOKDelegate(ref a);
+                this.m_DialogOKDelegate(ref bCancel);
             }
             return;
         }
         
-        public void TypeChange(int a)
+        public void TypeChange(int hDlg)
         {
             if ((this.m_TypeChangeDelegate != null))
             {
-                this.m_TypeChangeDelegate(a);
+                this.m_TypeChangeDelegate(hDlg);
             }
             return;
         }
@@ -411,15 +411,15 @@ namespace WelraVan
 
         private void Init()
         {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint val1 = null;
+            System.Runtime.InteropServices.ComTypes.IConnectionPoint point = null;
             // The byte array is the id of the outgoing interface whose connection point is looked
             // up. Changing any byte selects a different connection point, or none at all.
-            System.Guid dort = new System.Guid(new byte[16] { 163, 81, 28, 19, 44, 242, 174, 69, 171, 161, 114, 157, 90, 231, 102, 96 });
+            System.Guid riid = new System.Guid(new byte[16] { 163, 81, 28, 19, 44, 242, 174, 69, 171, 161, 114, 157, 90, 231, 102, 96 });
             // If the container has no connection point for this id, the call throws a
             // COMException. Then m_ConnectionPoint stays null and the helper list is never
             // created.
-            m_ConnectionPointContainer.FindConnectionPoint(ref dort, out val1);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)val1;
+            m_ConnectionPointContainer.FindConnectionPoint(ref riid, out point);
+            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)point;
             // The helper list is created only here. Every add therefore runs Init whenever the
             // connection point is null, including after the last handler was removed and both
             // fields were reset.
@@ -439,12 +439,12 @@ namespace WelraVan
                     Init();
                 }
                 __xnDialogs_SinkHelper helper1 = new __xnDialogs_SinkHelper();
-                int num1 = 0;
+                int cookie = 0;
                 // Each added handler gets its own sink object and its own Advise cookie, even when
                 // the same delegate is added twice. If Advise throws, nothing is added to the
                 // list, and the finally block still releases the lock.
-                m_ConnectionPoint.Advise(helper1, out num1);
-                helper1.m_dwCookie = num1;
+                m_ConnectionPoint.Advise(helper1, out cookie);
+                helper1.m_dwCookie = cookie;
                 // The delegate is assigned only after Advise returns. An event raised by the
                 // source in between finds a null delegate and is dropped by the sink.
                 helper1.m_WMCommandDelegate = eh;
@@ -465,13 +465,13 @@ namespace WelraVan
                 // without effect. A handler that is not found is also ignored.
                 if ((m_aEventSinkHelpers != null))
                 {
-                    // num2 is the count before RemoveAt. The check below uses it to tell whether
+                    // count is taken before RemoveAt. The check below uses it to tell whether
                     // the removed helper was the only one left.
-                    int num2 = m_aEventSinkHelpers.Count;
-                    int num1;
-                    for (num1 = 0; (num1 < num2); num1++)
+                    int count = m_aEventSinkHelpers.Count;
+                    int i;
+                    for (i = 0; (i < count); i++)
                     {
-                        __xnDialogs_SinkHelper helper1 = ((__xnDialogs_SinkHelper)(m_aEventSinkHelpers[num1]));
+                        __xnDialogs_SinkHelper helper1 = ((__xnDialogs_SinkHelper)(m_aEventSinkHelpers[i]));
                         // Delegate equality compares target and method, so a new delegate built
                         // from the same method and instance still matches. Only the first match is
                         // removed per call. A handler added twice needs two removes.
@@ -481,11 +481,11 @@ namespace WelraVan
                             // RemoveAt happens before Unadvise. If Unadvise throws, the helper is
                             // already gone from the list and its cookie is lost, though the source
                             // may still hold the sink.
-                            m_aEventSinkHelpers.RemoveAt(num1);
+                            m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(helper1.m_dwCookie);
                             // With more than one helper left, the connection point must stay alive
                             // for the others.
-                            if ((num2 > 1))
+                            if ((count > 1))
                             {
                                 break;
                             }
@@ -517,9 +517,9 @@ namespace WelraVan
                     Init();
                 }
                 __xnDialogs_SinkHelper helper1 = new __xnDialogs_SinkHelper();
-                int num1 = 0;
-                m_ConnectionPoint.Advise(helper1, out num1);
-                helper1.m_dwCookie = num1;
+                int cookie = 0;
+                m_ConnectionPoint.Advise(helper1, out cookie);
+                helper1.m_dwCookie = cookie;
                 helper1.m_InitDialogDelegate = eh;
                 m_aEventSinkHelpers.Add(helper1);
             }
@@ -536,17 +536,17 @@ namespace WelraVan
             {
                 if ((m_aEventSinkHelpers != null))
                 {
-                    int num2 = m_aEventSinkHelpers.Count;
-                    int num1;
-                    for (num1 = 0; (num1 < num2); num1++)
+                    int count = m_aEventSinkHelpers.Count;
+                    int i;
+                    for (i = 0; (i < count); i++)
                     {
-                        __xnDialogs_SinkHelper helper1 = ((__xnDialogs_SinkHelper)(m_aEventSinkHelpers[num1]));
+                        __xnDialogs_SinkHelper helper1 = ((__xnDialogs_SinkHelper)(m_aEventSinkHelpers[i]));
                         if (((helper1.m_InitDialogDelegate != null) 
                                     && helper1.m_InitDialogDelegate.Equals(eh)))
                         {
-                            m_aEventSinkHelpers.RemoveAt(num1);
+                            m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(helper1.m_dwCookie);
-                            if ((num2 > 1))
+                            if ((count > 1))
                             {
                                 break;
                             }
@@ -576,9 +576,9 @@ namespace WelraVan
                     Init();
                 }
                 __xnDialogs_SinkHelper helper1 = new __xnDialogs_SinkHelper();
-                int num1 = 0;
-                m_ConnectionPoint.Advise(helper1, out num1);
-                helper1.m_dwCookie = num1;
+                int cookie = 0;
+                m_ConnectionPoint.Advise(helper1, out cookie);
+                helper1.m_dwCookie = cookie;
                 helper1.m_FileChangeDelegate = eh;
                 m_aEventSinkHelpers.Add(helper1);
             }
@@ -595,17 +595,17 @@ namespace WelraVan
             {
                 if ((m_aEventSinkHelpers != null))
                 {
-                    int num2 = m_aEventSinkHelpers.Count;
-                    int num1;
-                    for (num1 = 0; (num1 < num2); num1++)
+                    int count = m_aEventSinkHelpers.Count;
+                    int i;
+                    for (i = 0; (i < count); i++)
                     {
-                        __xnDialogs_SinkHelper helper1 = ((__xnDialogs_SinkHelper)(m_aEventSinkHelpers[num1]));
+                        __xnDialogs_SinkHelper helper1 = ((__xnDialogs_SinkHelper)(m_aEventSinkHelpers[i]));
                         if (((helper1.m_FileChangeDelegate != null) 
                                     && helper1.m_FileChangeDelegate.Equals(eh)))
                         {
-                            m_aEventSinkHelpers.RemoveAt(num1);
+                            m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(helper1.m_dwCookie);
-                            if ((num2 > 1))
+                            if ((count > 1))
                             {
                                 break;
                             }
@@ -635,9 +635,9 @@ namespace WelraVan
                     Init();
                 }
                 __xnDialogs_SinkHelper helper1 = new __xnDialogs_SinkHelper();
-                int num1 = 0;
-                m_ConnectionPoint.Advise(helper1, out num1);
-                helper1.m_dwCookie = num1;
+                int cookie = 0;
+                m_ConnectionPoint.Advise(helper1, out cookie);
+                helper1.m_dwCookie = cookie;
                 helper1.m_FolderChangeDelegate = eh;
                 m_aEventSinkHelpers.Add(helper1);
             }
@@ -654,17 +654,17 @@ namespace WelraVan
             {
                 if ((m_aEventSinkHelpers != null))
                 {
-                    int num2 = m_aEventSinkHelpers.Count;
-                    int num1;
-                    for (num1 = 0; (num1 < num2); num1++)
+                    int count = m_aEventSinkHelpers.Count;
+                    int i;
+                    for (i = 0; (i < count); i++)
                     {
-                        __xnDialogs_SinkHelper helper1 = ((__xnDialogs_SinkHelper)(m_aEventSinkHelpers[num1]));
+                        __xnDialogs_SinkHelper helper1 = ((__xnDialogs_SinkHelper)(m_aEventSinkHelpers[i]));
                         if (((helper1.m_FolderChangeDelegate != null) 
                                     && helper1.m_FolderChangeDelegate.Equals(eh)))
                         {
-                            m_aEventSinkHelpers.RemoveAt(num1);
+                            m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(helper1.m_dwCookie);
-                            if ((num2 > 1))
+                            if ((count > 1))
                             {
                                 break;
                             }
@@ -694,9 +694,9 @@ namespace WelraVan
                     Init();
                 }
                 __xnDialogs_SinkHelper helper1 = new __xnDialogs_SinkHelper();
-                int num1 = 0;
-                m_ConnectionPoint.Advise(helper1, out num1);
-                helper1.m_dwCookie = num1;
+                int cookie = 0;
+                m_ConnectionPoint.Advise(helper1, out cookie);
+                helper1.m_dwCookie = cookie;
                 helper1.m_DialogOKDelegate = eh;
                 m_aEventSinkHelpers.Add(helper1);
             }
@@ -713,17 +713,17 @@ namespace WelraVan
             {
                 if ((m_aEventSinkHelpers != null))
                 {
-                    int num2 = m_aEventSinkHelpers.Count;
-                    int num1;
-                    for (num1 = 0; (num1 < num2); num1++)
+                    int count = m_aEventSinkHelpers.Count;
+                    int i;
+                    for (i = 0; (i < count); i++)
                     {
-                        __xnDialogs_SinkHelper helper1 = ((__xnDialogs_SinkHelper)(m_aEventSinkHelpers[num1]));
+                        __xnDialogs_SinkHelper helper1 = ((__xnDialogs_SinkHelper)(m_aEventSinkHelpers[i]));
                         if (((helper1.m_DialogOKDelegate != null) 
                                     && helper1.m_DialogOKDelegate.Equals(eh)))
                         {
-                            m_aEventSinkHelpers.RemoveAt(num1);
+                            m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(helper1.m_dwCookie);
-                            if ((num2 > 1))
+                            if ((count > 1))
                             {
                                 break;
                             }
@@ -753,9 +753,9 @@ namespace WelraVan
                     Init();
                 }
                 __xnDialogs_SinkHelper helper1 = new __xnDialogs_SinkHelper();
-                int num1 = 0;
-                m_ConnectionPoint.Advise(helper1, out num1);
-                helper1.m_dwCookie = num1;
+                int cookie = 0;
+                m_ConnectionPoint.Advise(helper1, out cookie);
+                helper1.m_dwCookie = cookie;
                 helper1.m_TypeChangeDelegate = eh;
                 m_aEventSinkHelpers.Add(helper1);
             }
@@ -772,17 +772,17 @@ namespace WelraVan
             {
                 if ((m_aEventSinkHelpers != null))
                 {
-                    int num2 = m_aEventSinkHelpers.Count;
-                    int num1;
-                    for (num1 = 0; (num1 < num2); num1++)
+                    int count = m_aEventSinkHelpers.Count;
+                    int i;
+                    for (i = 0; (i < count); i++)
                     {
-                        __xnDialogs_SinkHelper helper1 = ((__xnDialogs_SinkHelper)(m_aEventSinkHelpers[num1]));
+                        __xnDialogs_SinkHelper helper1 = ((__xnDialogs_SinkHelper)(m_aEventSinkHelpers[i]));
                         if (((helper1.m_TypeChangeDelegate != null) 
                                     && helper1.m_TypeChangeDelegate.Equals(eh)))
                         {
-                            m_aEventSinkHelpers.RemoveAt(num1);
+                            m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(helper1.m_dwCookie);
-                            if ((num2 > 1))
+                            if ((count > 1))
                             {
                                 break;
                             }
@@ -812,9 +812,9 @@ namespace WelraVan
                     Init();
                 }
                 __xnDialogs_SinkHelper helper1 = new __xnDialogs_SinkHelper();
-                int num1 = 0;
-                m_ConnectionPoint.Advise(helper1, out num1);
-                helper1.m_dwCookie = num1;
+                int cookie = 0;
+                m_ConnectionPoint.Advise(helper1, out cookie);
+                helper1.m_dwCookie = cookie;
                 helper1.m_DialogCloseDelegate = eh;
                 m_aEventSinkHelpers.Add(helper1);
             }
@@ -831,17 +831,17 @@ namespace WelraVan
             {
                 if ((m_aEventSinkHelpers != null))
                 {
-                    int num2 = m_aEventSinkHelpers.Count;
-                    int num1;
-                    for (num1 = 0; (num1 < num2); num1++)
+                    int count = m_aEventSinkHelpers.Count;
+                    int i;
+                    for (i = 0; (i < count); i++)
                     {
-                        __xnDialogs_SinkHelper helper1 = ((__xnDialogs_SinkHelper)(m_aEventSinkHelpers[num1]));
+                        __xnDialogs_SinkHelper helper1 = ((__xnDialogs_SinkHelper)(m_aEventSinkHelpers[i]));
                         if (((helper1.m_DialogCloseDelegate != null) 
                                     && helper1.m_DialogCloseDelegate.Equals(eh)))
                         {
-                            m_aEventSinkHelpers.RemoveAt(num1);
+                            m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(helper1.m_dwCookie);
-                            if ((num2 > 1))
+                            if ((count > 1))
                             {
                                 break;
                             }
@@ -891,12 +891,12 @@ namespace WelraVan
 
         private void Init()
         {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint val1 = null;
+            System.Runtime.InteropServices.ComTypes.IConnectionPoint point = null;
             // The id of the outgoing timer interface. Any change makes FindConnectionPoint look up
             // a different connection point.
-            System.Guid dort = new System.Guid(new byte[16] { 250, 228, 152, 173, 111, 237, 152, 71, 168, 231, 201, 228, 185, 29, 14, 159 });
-            m_ConnectionPointContainer.FindConnectionPoint(ref dort, out val1);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)val1;
+            System.Guid riid = new System.Guid(new byte[16] { 250, 228, 152, 173, 111, 237, 152, 71, 168, 231, 201, 228, 185, 29, 14, 159 });
+            m_ConnectionPointContainer.FindConnectionPoint(ref riid, out point);
+            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)point;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
@@ -911,9 +911,9 @@ namespace WelraVan
                     Init();
                 }
                 __xnTimer_SinkHelper helper1 = new __xnTimer_SinkHelper();
-                int num1 = 0;
-                m_ConnectionPoint.Advise(helper1, out num1);
-                helper1.m_dwCookie = num1;
+                int cookie = 0;
+                m_ConnectionPoint.Advise(helper1, out cookie);
+                helper1.m_dwCookie = cookie;
                 // The delegate is set after Advise, so a tick that arrives before this line is
                 // ignored by the sink's null check.
                 helper1.m_OnTimerDelegate = eh;
@@ -932,19 +932,19 @@ namespace WelraVan
             {
                 if ((m_aEventSinkHelpers != null))
                 {
-                    int num2 = m_aEventSinkHelpers.Count;
-                    int num1;
-                    for (num1 = 0; (num1 < num2); num1++)
+                    int count = m_aEventSinkHelpers.Count;
+                    int i;
+                    for (i = 0; (i < count); i++)
                     {
-                        __xnTimer_SinkHelper helper1 = ((__xnTimer_SinkHelper)(m_aEventSinkHelpers[num1]));
+                        __xnTimer_SinkHelper helper1 = ((__xnTimer_SinkHelper)(m_aEventSinkHelpers[i]));
                         if (((helper1.m_OnTimerDelegate != null) 
                                     && helper1.m_OnTimerDelegate.Equals(eh)))
                         {
-                            // num2 still holds the count from before this removal. When it is 1,
+                            // count still holds the number from before this removal. When it is 1,
                             // the code below releases the connection point.
-                            m_aEventSinkHelpers.RemoveAt(num1);
+                            m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(helper1.m_dwCookie);
-                            if ((num2 > 1))
+                            if ((count > 1))
                             {
                                 break;
                             }
