@@ -42,7 +42,7 @@ namespace ConceptComTimeSurvey
 			// FindConnectionPoint throws an exception if the host does not expose this event
 			// source.
 			m_ConnectionPointContainer.FindConnectionPoint(ref guid, out point);
-			m_ConnectionPoint = (IConnectionPoint)point;
+			m_ConnectionPoint = point;
 			m_aEventSinkHelpers = new ArrayList();
 		}
 		public void add_ChangeRilRight(__cptTimeSurveyQty_ChangeRilRightEventHandler handler)

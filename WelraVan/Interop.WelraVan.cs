@@ -394,7 +394,7 @@ namespace WelraVan
     /// connection point, which is acquired on the first add and released when the last handler is
     /// removed.
     /// </summary>
-    internal sealed class __xnDialogs_EventProvider : object, __xnDialogs_Event, System.IDisposable
+    internal sealed class __xnDialogs_EventProvider : __xnDialogs_Event, System.IDisposable
     {
         
         // Dispose method
@@ -419,7 +419,7 @@ namespace WelraVan
             // COMException. Then m_ConnectionPoint stays null and the helper list is never
             // created.
             m_ConnectionPointContainer.FindConnectionPoint(ref riid, out point);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)point;
+            m_ConnectionPoint = point;
             // The helper list is created only here. Every add therefore runs Init whenever the
             // connection point is null, including after the last handler was removed and both
             // fields were reset.
@@ -874,7 +874,7 @@ namespace WelraVan
     /// Event provider for __xnTimer. It has the same life cycle as the dialogs provider: one sink
     /// per handler, and one connection point shared while at least one handler is registered.
     /// </summary>
-    internal sealed class __xnTimer_EventProvider : object, __xnTimer_Event, System.IDisposable
+    internal sealed class __xnTimer_EventProvider : __xnTimer_Event, System.IDisposable
     {
         
         // Dispose method
@@ -896,7 +896,7 @@ namespace WelraVan
             // a different connection point.
             System.Guid riid = new System.Guid(new byte[16] { 250, 228, 152, 173, 111, 237, 152, 71, 168, 231, 201, 228, 185, 29, 14, 159 });
             m_ConnectionPointContainer.FindConnectionPoint(ref riid, out point);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)point;
+            m_ConnectionPoint = point;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
