@@ -191,8 +191,8 @@ namespace ConceptComTimeSurvey
 	/// what the COM source uses to invoke it.
 	/// </summary>
 	[Guid("51D84965-65E3-446D-9558-3D04730CBCE3")]
-	[InterfaceType(2)]
-	[TypeLibType(4240)]
+	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+	[TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible)]
 	[ComImport]
 	public interface __cptTimeSurveyQty
 	{
@@ -200,7 +200,7 @@ namespace ConceptComTimeSurvey
 		[DispId(1)]
 		void ChangeRilRight();
 	}
-	[TypeLibType(4304)]
+	[TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
 	[Guid("6202E6DE-2516-43D4-95A7-98824CF647C4")]
 	[ComImport]
 	public interface _cptTimeSurveyQty
@@ -210,7 +210,7 @@ namespace ConceptComTimeSurvey
 		void RestoreOriginal();
 	}
 	[Guid("03D3A584-F5A1-4577-BF38-252AF163021C")]
-	[TypeLibType(4304)]
+	[TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
 	[ComConversionLoss]
 	[ComImport]
 	public interface _cptTimeSurvey
@@ -318,7 +318,7 @@ namespace ConceptComTimeSurvey
 		string GetTable([In][MarshalAs(UnmanagedType.BStr)] string sTable, [In][MarshalAs(UnmanagedType.BStr)] string sFirm, [Optional][In][Out][DefaultParameterValue(true)] ref bool bAddSpaces);
 	}
 	[Guid("8E5C5517-D696-4CA2-A66C-BE6EDE9FDF47")]
-	[TypeLibType(4304)]
+	[TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
 	[ComImport]
 	public interface _cptTimeSurveyDet
 	{
@@ -326,7 +326,7 @@ namespace ConceptComTimeSurvey
 		[DispId(1610809355)]
 		void ResetSurveyID();
 	}
-	[TypeLibType(4304)]
+	[TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
 	[Guid("51498B51-75A2-49D0-B4C4-C01AA30B93C2")]
 	[ComImport]
 	public interface _cptTimeSurveyDets
@@ -344,17 +344,17 @@ namespace ConceptComTimeSurvey
 	/// IEnumerator, which lets foreach work over the error collection.
 	/// </summary>
 	[ComImport]
-	[TypeLibType(4304)]
+	[TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
 	[Guid("C523E8D8-7FF9-490E-B011-64182920C13E")]
 	public interface _cptTimeSurveyErrs : IEnumerable
 	{
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		[TypeLibFunc(64)]
+		[TypeLibFunc(TypeLibFuncFlags.FHidden)]
 		[DispId(-4)]
 		[return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
 		new IEnumerator GetEnumerator();
 	}
-	[TypeLibType(4304)]
+	[TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
 	[Guid("1761726B-349D-439C-B612-0F73C5597370")]
 	[ComImport]
 	public interface _cptTimeSurveyObj

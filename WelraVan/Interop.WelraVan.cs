@@ -5,8 +5,8 @@ namespace WelraVan
     
     [global::System.Runtime.InteropServices.ComImportAttribute()]
     [global::System.Runtime.InteropServices.GuidAttribute("AD98E4FA-ED6F-4798-A8E7-C9E4B91D0E9F")]
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4240)))]
-    [global::System.Runtime.InteropServices.InterfaceTypeAttribute(((short)(2)))]
+    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FHidden | global::System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable | global::System.Runtime.InteropServices.TypeLibTypeFlags.FNonExtensible)]
+    [global::System.Runtime.InteropServices.InterfaceTypeAttribute(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     public interface __xnTimer
     {
         
@@ -104,8 +104,8 @@ namespace WelraVan
     
     [global::System.Runtime.InteropServices.ComImportAttribute()]
     [global::System.Runtime.InteropServices.GuidAttribute("131C51A3-F22C-45AE-ABA1-729D5AE76660")]
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4240)))]
-    [global::System.Runtime.InteropServices.InterfaceTypeAttribute(((short)(2)))]
+    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FHidden | global::System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable | global::System.Runtime.InteropServices.TypeLibTypeFlags.FNonExtensible)]
+    [global::System.Runtime.InteropServices.InterfaceTypeAttribute(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     public interface __xnDialogs
     {
         

@@ -5,11 +5,11 @@ namespace WelraVan
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// Flags 0x10d0 mark the interface as hidden, dual, nonextensible and dispatchable. Members are
+    /// The flags mark the interface as hidden, dual, nonextensible and dispatchable. Members are
     /// bound by vtable position, so their order must match the type library and must not be
     /// rearranged.
     /// </summary>
-    [ComImport, TypeLibType((short) 0x10d0), Guid("924F0DA0-05E9-4E74-9D93-7DDE4A188EDB")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), Guid("924F0DA0-05E9-4E74-9D93-7DDE4A188EDB")]
     public interface _xnGuiXP
     {
         /// <summary>

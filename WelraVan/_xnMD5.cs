@@ -7,7 +7,7 @@ namespace WelraVan
     /// <summary>
     /// Same flags as _xnGuiXP, so the vtable order also has to match the type library.
     /// </summary>
-    [ComImport, Guid("8BC35448-C491-4B14-9307-302112BFFC00"), TypeLibType((short) 0x10d0)]
+    [ComImport, Guid("8BC35448-C491-4B14-9307-302112BFFC00"), TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface _xnMD5
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60030010)] [return: MarshalAs(UnmanagedType.BStr)]
