@@ -32,13 +32,9 @@ namespace ConceptComTimeSurvey
 		private void Init()
 		{
 			IConnectionPoint point = null;
-			// These bytes form the identifier of the source interface __cptTimeSurveyQty, whose
-			// Guid attribute gives the same value in string form. The two must stay in step, or
-			// FindConnectionPoint will look for the wrong interface.
-			Guid guid = new Guid(new byte[16]
-			{
-				101, 73, 216, 81, 227, 101, 109, 68, 149, 88, 61, 4, 115, 12, 188, 227
-			});
+			// The identifier of the source interface __cptTimeSurveyQty, read from its Guid
+			// attribute, so FindConnectionPoint looks for that interface.
+			Guid guid = typeof(__cptTimeSurveyQty).GUID;
 			// FindConnectionPoint throws an exception if the host does not expose this event
 			// source.
 			m_ConnectionPointContainer.FindConnectionPoint(ref guid, out point);

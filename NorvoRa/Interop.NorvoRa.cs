@@ -202,7 +202,7 @@ namespace NorvoRa
         private void Init()
         {
             IConnectionPoint point = null;
-            Guid riid = new Guid(new byte[] { 0xcf, 0xcc, 0xac, 6, 210, 0xfd, 0xd8, 0x44, 0xb9, 0xd1, 0xcb, 0x31, 0xc1, 70, 0xa5, 0x86 });
+            Guid riid = typeof(__xnErrors).GUID;
             // If the container has no connection point for this IID, the call fails and no list is
             // created.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out point);

@@ -412,9 +412,9 @@ namespace WelraVan
         private void Init()
         {
             System.Runtime.InteropServices.ComTypes.IConnectionPoint point = null;
-            // The byte array is the id of the outgoing interface whose connection point is looked
-            // up. Changing any byte selects a different connection point, or none at all.
-            System.Guid riid = new System.Guid(new byte[16] { 163, 81, 28, 19, 44, 242, 174, 69, 171, 161, 114, 157, 90, 231, 102, 96 });
+            // The id of the outgoing interface whose connection point is looked up, read from its
+            // Guid attribute.
+            System.Guid riid = typeof(__xnDialogs).GUID;
             // If the container has no connection point for this id, the call throws a
             // COMException. Then m_ConnectionPoint stays null and the helper list is never
             // created.
@@ -894,7 +894,7 @@ namespace WelraVan
             System.Runtime.InteropServices.ComTypes.IConnectionPoint point = null;
             // The id of the outgoing timer interface. Any change makes FindConnectionPoint look up
             // a different connection point.
-            System.Guid riid = new System.Guid(new byte[16] { 250, 228, 152, 173, 111, 237, 152, 71, 168, 231, 201, 228, 185, 29, 14, 159 });
+            System.Guid riid = typeof(__xnTimer).GUID;
             m_ConnectionPointContainer.FindConnectionPoint(ref riid, out point);
             m_ConnectionPoint = point;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
