@@ -21,7 +21,7 @@ public class ProviderRuleTests
 
     private static readonly Dictionary<string, Part> Parts = new Dictionary<string, Part>
     {
-        ["001"] = new Part
+        ["ConceptComTimeSurvey"] = new Part
         {
             Source = typeof(__cptTimeSurveyQty),
             Bind = host => ComEventSource.Bind<__cptTimeSurveyQty_Event>(host),
@@ -30,7 +30,7 @@ public class ProviderRuleTests
             Remove = (events, h) => ((__cptTimeSurveyQty_Event)events).remove_ChangeRilRight((__cptTimeSurveyQty_ChangeRilRightEventHandler)h),
             Args = new object[0],
         },
-        ["002 dialogs"] = new Part
+        ["WelraVan dialogs"] = new Part
         {
             Source = typeof(__xnDialogs),
             Bind = host => ComEventSource.Bind<__xnDialogs_Event>(host),
@@ -39,7 +39,7 @@ public class ProviderRuleTests
             Remove = (events, h) => ((__xnDialogs_Event)events).remove_WMCommand((__xnDialogs_WMCommandEventHandler)h),
             Args = new object[] { 1, 2, 3 },
         },
-        ["002 timer"] = new Part
+        ["WelraVan timer"] = new Part
         {
             Source = typeof(__xnTimer),
             Bind = host => ComEventSource.Bind<__xnTimer_Event>(host),
@@ -48,7 +48,7 @@ public class ProviderRuleTests
             Remove = (events, h) => ((__xnTimer_Event)events).remove_OnTimer((__xnTimer_OnTimerEventHandler)h),
             Args = new object[0],
         },
-        ["003"] = new Part
+        ["NorvoRa"] = new Part
         {
             Source = typeof(__xnErrors),
             Bind = host => ComEventSource.Bind<__xnErrors_Event>(host),
@@ -69,8 +69,8 @@ public class ProviderRuleTests
 
     public static IEnumerable<object[]> DisposingParts()
     {
-        yield return new object[] { "001" };
-        yield return new object[] { "003" };
+        yield return new object[] { "ConceptComTimeSurvey" };
+        yield return new object[] { "NorvoRa" };
     }
 
     [Theory]

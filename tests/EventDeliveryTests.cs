@@ -4,7 +4,7 @@ using NorvoRa;
 using WelraVan;
 using Xunit;
 
-public class EventJobTests
+public class EventDeliveryTests
 {
     [Fact]
     public void ChangeRilRightReachesItsHandler()
